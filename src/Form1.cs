@@ -293,7 +293,7 @@ namespace SeekCamMon
                 m_Settings.AlarmTemp[i].AlarmHold = 0;
                 m_Settings.AlarmTemp[i].AlarmBeep = false;
             }
-            m_Settings.DataSaveDir = sModuleDir + "\\export";
+            m_Settings.DataSaveDir = Path.Combine(sModuleDir, "export");
             m_Settings.TempFileName = "SeekCamMon.csv";
             m_Settings.VideoFileName = "SeekCamMon.avi";
             m_Settings.SaveTempFile = false;
@@ -386,7 +386,7 @@ namespace SeekCamMon
             catch
             {
                 // フォルダが作成出来ないときはexportとする
-                m_Settings.DataSaveDir = m_sModuleDir + "\\export";
+                m_Settings.DataSaveDir = Path.Combine(m_sModuleDir, "export");
                 Directory.CreateDirectory(m_Settings.DataSaveDir);
             }
             
@@ -402,7 +402,7 @@ namespace SeekCamMon
         {
             // Palettes are read from the palette folder under the working directory, one entry per
             // PNG, named after the file without .png.
-            foreach (FileInfo file in new DirectoryInfo(Directory.GetCurrentDirectory() + "\\palette").GetFiles("*.png"))
+            foreach (FileInfo file in new DirectoryInfo(Path.Combine(Directory.GetCurrentDirectory(), "palette")).GetFiles("*.png"))
             {
                 CombpPal.Items.Add(new ComboItem(file.FullName, file.Name.Replace(".png", "") ));
             }
@@ -1274,7 +1274,7 @@ namespace SeekCamMon
             }
             else
             {
-                m_Settings.DataSaveDir = m_sModuleDir + "\\export";
+                m_Settings.DataSaveDir = Path.Combine(m_sModuleDir, "export");
                 m_IniFile["SETTING", "DATA_SAVE_DIR"] = m_Settings.DataSaveDir;
             }
             sWork = m_IniFile["SETTING", "TEMP_FILE_NAME"];
@@ -2161,7 +2161,7 @@ namespace SeekCamMon
                     string strFileName = System.IO.Path.GetFileNameWithoutExtension(m_Settings.TempFileName);
                     // The name from the settings loses its extension and gains a _yyyyMMdd_HHmmss
                     // suffix and .csv, inside DataSaveDir.
-                    string strFilePath = m_Settings.DataSaveDir + "\\" + strFileName + dtDate.ToString("_yyyyMMdd_HHmmss") + ".csv";
+                    string strFilePath = Path.Combine(m_Settings.DataSaveDir, strFileName + dtDate.ToString("_yyyyMMdd_HHmmss") + ".csv");
                     try
                     {
                         m_CsvFile = new StreamWriter(strFilePath, false, System.Text.Encoding.UTF8);
@@ -2180,7 +2180,7 @@ namespace SeekCamMon
                 if (chk_AviFile.Checked && m_Settings.VideoFileName != "")
                 {
                     string strFileName = System.IO.Path.GetFileNameWithoutExtension(m_Settings.VideoFileName);
-                    string strFilePath = m_Settings.DataSaveDir + "\\" + strFileName + dtDate.ToString("_yyyyMMdd_HHmmss") + ".avi";
+                    string strFilePath = Path.Combine(m_Settings.DataSaveDir, strFileName + dtDate.ToString("_yyyyMMdd_HHmmss") + ".avi");
                     try
                     {
                         // MJPG at a fixed 9 frames per second, at the 412×312 display size. Frames
@@ -2523,16 +2523,16 @@ namespace SeekCamMon
                         try
                         {
                             System.IO.Directory.CreateDirectory(m_Settings.DataSaveDir);
-                            sPathName = m_Settings.DataSaveDir + "\\" + str;
+                            sPathName = Path.Combine(m_Settings.DataSaveDir, str);
                         }
                         catch (System.IO.IOException)
                         {
-                            sPathName = m_sModuleDir + "\\" + str;
+                            sPathName = Path.Combine(m_sModuleDir, str);
                         }
                     }
                     else
                     {
-                        sPathName = m_Settings.DataSaveDir + "\\" + str;
+                        sPathName = Path.Combine(m_Settings.DataSaveDir, str);
                     }
                     bigBitmap.Save(sPathName);
                 }
