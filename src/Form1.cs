@@ -504,7 +504,7 @@ namespace SeekCamMon
             chk_AviFile.Checked = m_Settings.SaveVideoFile;
             num_RecFrameCount.Value = m_Settings.SaveRecCount;
             lbl_FrameCount.Text = "";
-            BtnStopAlarm.Text = "Stop Ararm";
+            BtnStopAlarm.Text = "Stop Alarm";
 
             // Timer1_Tick alternates beep and silence on this 100 ms tick, giving a 100 ms tone
             // every 200 ms while an alarm with beep is active.
@@ -1441,7 +1441,7 @@ namespace SeekCamMon
             arrID4 = currentFrame.RawDataU16;
             avgID4 = GetMode(arrID4);
 
-            for (int idx = 0; idx < IMG_PIX_SIZE; idx++)
+            for (int idx = 0; idx < m_ImgPixSize; idx++)
             {
                 // Gain normalises each pixel to the frame's mode. With a mode of 6000, a pixel
                 // reading 5000 gets gain 1.2 and one reading 7500 gets 0.8. Readings outside
@@ -1469,7 +1469,7 @@ namespace SeekCamMon
             /* normal frame: correct it against the calibration frames, fix bad pixels, filter noise,
              *               and then build the histogram and the display buffer. */
             arrID3 = currentFrame.RawDataU16;
-            for (int idx = 0; idx < IMG_PIX_SIZE; idx++)
+            for (int idx = 0; idx < m_ImgPixSize; idx++)
             {
                 // Raw values of 2000 or below are zeroed and flagged bad. FixBadPixels then fills
                 // them from their neighbours.
@@ -2119,11 +2119,11 @@ namespace SeekCamMon
             if( m_bAlarmEnable )
             {
                 m_bAlarmEnable = false;
-                BtnStopAlarm.Text = "Start Ararm";
+                BtnStopAlarm.Text = "Start Alarm";
             } else
             {
                 m_bAlarmEnable = true;
-                BtnStopAlarm.Text = "Stop Ararm";
+                BtnStopAlarm.Text = "Stop Alarm";
             }
         }
 

@@ -101,7 +101,7 @@ namespace SeekCamMon
             this.num_TrendRangeMax.DecimalPlaces = 1;
             this.num_TrendRangeMax.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_TrendRangeMax.Location = new System.Drawing.Point(112, 44);
-            this.num_TrendRangeMax.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_TrendRangeMax.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_TrendRangeMax.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_TrendRangeMax.Name = "num_TrendRangeMax";
             this.num_TrendRangeMax.Size = new System.Drawing.Size(60, 19);
@@ -112,7 +112,7 @@ namespace SeekCamMon
             this.num_TrendRangeMin.DecimalPlaces = 1;
             this.num_TrendRangeMin.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_TrendRangeMin.Location = new System.Drawing.Point(312, 44);
-            this.num_TrendRangeMin.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_TrendRangeMin.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_TrendRangeMin.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_TrendRangeMin.Name = "num_TrendRangeMin";
             this.num_TrendRangeMin.Size = new System.Drawing.Size(60, 19);
@@ -377,7 +377,7 @@ namespace SeekCamMon
             this.num_AlarmPnt3.DecimalPlaces = 1;
             this.num_AlarmPnt3.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_AlarmPnt3.Location = new System.Drawing.Point(112, 116);
-            this.num_AlarmPnt3.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_AlarmPnt3.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_AlarmPnt3.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_AlarmPnt3.Name = "num_AlarmPnt3";
             this.num_AlarmPnt3.Size = new System.Drawing.Size(60, 19);
@@ -397,7 +397,7 @@ namespace SeekCamMon
             this.num_AlarmPnt2.DecimalPlaces = 1;
             this.num_AlarmPnt2.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_AlarmPnt2.Location = new System.Drawing.Point(112, 92);
-            this.num_AlarmPnt2.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_AlarmPnt2.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_AlarmPnt2.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_AlarmPnt2.Name = "num_AlarmPnt2";
             this.num_AlarmPnt2.Size = new System.Drawing.Size(60, 19);
@@ -417,7 +417,7 @@ namespace SeekCamMon
             this.num_AlarmPnt1.DecimalPlaces = 1;
             this.num_AlarmPnt1.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_AlarmPnt1.Location = new System.Drawing.Point(112, 68);
-            this.num_AlarmPnt1.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_AlarmPnt1.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_AlarmPnt1.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_AlarmPnt1.Name = "num_AlarmPnt1";
             this.num_AlarmPnt1.Size = new System.Drawing.Size(60, 19);
@@ -437,7 +437,7 @@ namespace SeekCamMon
             this.num_AlarmMinTemp.DecimalPlaces = 1;
             this.num_AlarmMinTemp.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_AlarmMinTemp.Location = new System.Drawing.Point(112, 44);
-            this.num_AlarmMinTemp.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_AlarmMinTemp.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_AlarmMinTemp.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_AlarmMinTemp.Name = "num_AlarmMinTemp";
             this.num_AlarmMinTemp.Size = new System.Drawing.Size(60, 19);
@@ -457,7 +457,7 @@ namespace SeekCamMon
             this.num_AlarmMaxTemp.DecimalPlaces = 1;
             this.num_AlarmMaxTemp.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.num_AlarmMaxTemp.Location = new System.Drawing.Point(112, 20);
-            this.num_AlarmMaxTemp.Maximum = new decimal(new int[] { 330, 0, 0, 0 });
+            this.num_AlarmMaxTemp.Maximum = new decimal(new int[] { 626, 0, 0, 0 });
             this.num_AlarmMaxTemp.Minimum = new decimal(new int[] { 40, 0, 0, -2147483648 });
             this.num_AlarmMaxTemp.Name = "num_AlarmMaxTemp";
             this.num_AlarmMaxTemp.Size = new System.Drawing.Size(60, 19);

@@ -57,8 +57,8 @@ namespace SeekCamMon
 
             //Trend Graph
             chk_TrendAuto.Checked = m_Settings.TrendRangeAuto;
-            // NumericUpDown.Value throws unless the value lies within -40 to 330. Stored ranges
-            // and thresholds must stay inside that span, or Load fails.
+            // The boxes take -40 to 626, the -40 to 330 °C span in any of the three units
+            // (233.15 to 603.15 K, -40 to 626 °F).
             num_TrendRangeMax.Value = Convert.ToDecimal(m_Settings.TrendRangeMax);
             num_TrendRangeMin.Value = Convert.ToDecimal(m_Settings.TrendRangeMin);
 
