@@ -32,7 +32,7 @@ namespace winusbdotnet.UsbDevices
         readonly int width, height;
         int frameNumber;
         bool stopped;
-        DateTime sceneTime;
+        string sceneText;
         ushort[] scene;
 
         public static IEnumerable<SeekThermalDevice> Enumerate()
@@ -93,13 +93,13 @@ namespace winusbdotnet.UsbDevices
 
         void LoadScene()
         {
-            DateTime time = File.GetLastWriteTimeUtc(device.ScenePath);
-            if (scene != null && time == sceneTime)
+            string text = File.ReadAllText(device.ScenePath);
+            if (text == sceneText)
             {
                 return;
             }
-            ushort[][] grid = File.ReadAllLines(device.ScenePath)
-                .Select(line => line.Split(new[] { ' ', ',', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+            ushort[][] grid = text.Split('\n')
+                .Select(line => line.Split(new[] { ' ', ',', '\t', '\r' }, StringSplitOptions.RemoveEmptyEntries))
                 .Where(cells => cells.Length > 0)
                 .Select(cells => cells.Select(ushort.Parse).ToArray())
                 .ToArray();
@@ -113,7 +113,7 @@ namespace winusbdotnet.UsbDevices
                 }
             }
             scene = stretched;
-            sceneTime = time;
+            sceneText = text;
         }
     }
 }
