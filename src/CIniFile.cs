@@ -21,7 +21,7 @@ namespace SeekCamMon
             get
             {
                 List<string> lines = ReadLines();
-                int idx = FindKey(lines, sSection, sKey, out int end);
+                int idx = FindKey(lines, sSection, sKey, out _);
                 return idx < 0 ? "" : lines[idx].Substring(lines[idx].IndexOf('=') + 1).Trim();
             }
             set
