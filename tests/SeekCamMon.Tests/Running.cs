@@ -149,14 +149,21 @@ namespace SeekCamMon.Tests
 
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
+        /// <summary>Records count frames with the box checked until recording stops by itself; returns the file.</summary>
+        public string RecordFrames(string box, string pattern, int count)
+        {
+            Get<CheckBox>(box).Checked = true;
+            Get<NumericUpDown>("num_RecFrameCount").Value = count;
+            Click("BtnRecord");
+            Assert.Equal("Stop Recording", Text("BtnRecord"));
+            Assert.True(Until(() => Text("BtnRecord") == "Start Recording"), "recording did not stop");
+            return Directory.GetFiles(Dir, pattern).Single();
+        }
+
         /// <summary>Records two frames to CSV and returns the last line's cells; the file is removed.</summary>
         public string[] Record()
         {
-            Get<CheckBox>("chk_CsvFile").Checked = true;
-            Get<NumericUpDown>("num_RecFrameCount").Value = 2;
-            Click("BtnRecord");
-            Assert.True(Until(() => Text("BtnRecord") == "Start Recording"), "recording did not stop");
-            string file = Directory.GetFiles(Dir, "*.csv").Single();
+            string file = RecordFrames("chk_CsvFile", "*.csv", 2);
             string[] last = File.ReadAllLines(file).Last().Split(',');
             File.Delete(file);
             return last;
