@@ -324,11 +324,14 @@ namespace SeekCamMon
             sIniFileName = System.IO.Path.ChangeExtension(sPropName, null) + ".ini";
             m_IniFile = new CIniFile(sIniFileName);
             InitData(m_sModuleDir);
+            // Starts signalled so capture runs at once, which matches m_isRunning starting true.
+            m_pauseEvent = new ManualResetEvent(true);
 
             var devices = SeekThermal.Enumerate();
             var device = devices.FirstOrDefault();
-            // Without a device the constructor stops here: no capture thread is started and no
-            // frame buffers are allocated. lastUsableFrame stays null, so Paint draws nothing.
+            // Without a device the constructor stops here: no capture thread is started, no frame
+            // buffers are allocated and the INI file is neither read nor written. lastUsableFrame
+            // stays null, so Paint draws nothing.
             if (device == null)
             {
                 System.Windows.Forms.MessageBox.Show("No Seek Thermal devices found.");
@@ -390,8 +393,6 @@ namespace SeekCamMon
                 Directory.CreateDirectory(m_Settings.DataSaveDir);
             }
             
-            // Starts signalled so capture runs at once, which matches m_isRunning starting true.
-            m_pauseEvent = new ManualResetEvent(true);
             thermalThread = new System.Threading.Thread(ThermalThreadProc);
             // Close thread when application shuts down
             thermalThread.IsBackground = true;
@@ -515,11 +516,20 @@ namespace SeekCamMon
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Copies the record options from the controls into m_Settings so SaveIniFile stores
-            // them.
+            // them. Without a camera LoadIniFile never ran, so the saved settings are left as they
+            // are.
             m_Settings.SaveTempFile = chk_CsvFile.Checked;
             m_Settings.SaveVideoFile = chk_AviFile.Checked;
             m_Settings.SaveRecCount = decimal.ToInt32(num_RecFrameCount.Value);
-            SaveIniFile();
+            if (thermal != null)
+            {
+                SaveIniFile();
+            }
+            // Stops a recording still running, so its files are completed.
+            if (m_isRecording)
+            {
+                BtnRecord_Click(sender, e);
+            }
 
             stopThread = true;
             if (thermal != null)
