@@ -177,6 +177,11 @@ namespace SeekCamMon
         bool dynSliders = false;
         bool SharpenImage = false;
 
+        /// <summary>
+        /// Held by Frame3stuff while it rewrites the frame's buffers and readings, and by Paint
+        /// while it reads them.
+        /// </summary>
+        private readonly object m_FrameLock = new object();
         private Bitmap bitmap;
         private Bitmap croppedBitmap;
         private AForge.Imaging.Filters.Crop cropFilter;
@@ -1425,7 +1430,10 @@ namespace SeekCamMon
                         }
                         else
                         {
-                            Frame3stuff();
+                            lock (m_FrameLock)
+                            {
+                                Frame3stuff();
+                            }
                             // Paint draws nothing until this has been set by the first image
                             // frame.
                             lastUsableFrame = currentFrame;
@@ -2229,7 +2237,9 @@ namespace SeekCamMon
 
         private void Form1_Paint(object sender, PaintEventArgs e)
         {
-            // Nothing is drawn until the capture thread has produced its first image frame.
+            // Nothing is drawn until the capture thread has produced its first image frame. The
+            // lock keeps the capture thread from rewriting the frame while it is drawn.
+            lock (m_FrameLock)
             if (lastUsableFrame != null)
             {
                 string min = RawToTemp(gModeLeft);
@@ -2466,7 +2476,7 @@ namespace SeekCamMon
                         string sStr;
                         DateTime dtDate = System.DateTime.Now;
                         // One CSV line per painted frame: date, time with milliseconds, min, max,
-                        // then a value for each set point. Unset points add no column.
+                        // then a column for each point, left empty while the point is unset.
                         sStr = dtDate.ToString("yyyy/MM/dd,HH:mm:ss.fff,");
                         sStr += string.Format("{0:0.0},{1:0.0}", gfMinTempVal, gfMaxTempVal);
                         for (int i = 0; i < 3; ++i)
@@ -2474,6 +2484,10 @@ namespace SeekCamMon
                             if (gPoint[i].X >= 0 && gPoint[i].Y >= 0)
                             {
                                 sStr += string.Format(",{0:0.0}", gfPntTempVal[i]);
+                            }
+                            else
+                            {
+                                sStr += ",";
                             }
                         }
                         m_CsvFile.WriteLine(sStr);

@@ -57,7 +57,7 @@ namespace SeekCamMon.Tests
             {
                 app.Frames(1);
                 app.Mouse("MouseClick", MouseButtons.Left, 200, 0);
-                Assert.Equal(new[] { "25.0", "25.0", "25.0" }, app.Record().Skip(2));
+                Assert.Equal(new[] { "25.0", "25.0", "25.0", "", "" }, app.Record().Skip(2));
             }
         }
 
