@@ -724,19 +724,33 @@ namespace SeekCamMon
 
             if (e.Button == MouseButtons.Left)
             {
-                // A click within ±2 sensor pixels of a set point stops the search, since dragging
-                // is handled by MouseDown/Up. Otherwise the first free slot takes the point, and
+                // A click within ±2 sensor pixels of any set point adds none, since dragging is
+                // handled by MouseDown/Up. Otherwise the first free slot takes the point, and
                 // with all three slots set the click is ignored.
+                bool bNear = false;
                 for (i = 0; i < 3; ++i)
                 {
                     if (gPoint[i].X >= 0 && gPoint[i].Y >= 0)
                     {
-                        if (((gPoint[i].X - 2) <= nX && nX <= (gPoint[i].X + 2)) && ((gPoint[i].Y - 2) <= nY && nY <= (gPoint[i].Y + 2)))
+                        Point p;
+                        if (gTurnAngle > 0)
                         {
+                            p = RotatePoint(gPoint[i], m_ImgCropW, m_ImgCropH, gTurnAngle);
+                        }
+                        else
+                        {
+                            p = gPoint[i];
+                        }
+                        if (((p.X - 2) <= nX && nX <= (p.X + 2)) && ((p.Y - 2) <= nY && nY <= (p.Y + 2)))
+                        {
+                            bNear = true;
                             break;
                         }
                     }
-                    else if (gPoint[i].X < 0 && gPoint[i].Y < 0)
+                }
+                for (i = 0; i < 3 && !bNear; ++i)
+                {
+                    if (gPoint[i].X < 0 && gPoint[i].Y < 0)
                     {
                         gPoint[i].X = nX;
                         gPoint[i].Y = nY;
@@ -744,7 +758,7 @@ namespace SeekCamMon
                         // the click is rotated back. A 180° turn is its own inverse.
                         if (gTurnAngle > 0)
                         {
-                            gPoint[i] = RotatePoint(gPoint[i], bitmap.Width, bitmap.Height, gTurnAngle);
+                            gPoint[i] = RotatePoint(gPoint[i], m_ImgCropW, m_ImgCropH, gTurnAngle);
                         }
                         break;
                     }
@@ -759,7 +773,7 @@ namespace SeekCamMon
                         Point p;
                         if (gTurnAngle > 0)
                         {
-                            p = RotatePoint(gPoint[i], bitmap.Width, bitmap.Height, gTurnAngle);
+                            p = RotatePoint(gPoint[i], m_ImgCropW, m_ImgCropH, gTurnAngle);
                         }
                         else
                         {
@@ -797,7 +811,7 @@ namespace SeekCamMon
                         Point p = gPoint[i];
                         if (gTurnAngle > 0)
                         {
-                            p = RotatePoint(gPoint[i], bitmap.Width, bitmap.Height, gTurnAngle);
+                            p = RotatePoint(gPoint[i], m_ImgCropW, m_ImgCropH, gTurnAngle);
                         }
                         else
                         {
@@ -825,7 +839,7 @@ namespace SeekCamMon
                     Point p = new Point(nPosX, nPosY);
                     if (gTurnAngle > 0)
                     {
-                        p = RotatePoint(p, bitmap.Width, bitmap.Height, gTurnAngle);
+                        p = RotatePoint(p, m_ImgCropW, m_ImgCropH, gTurnAngle);
                     }
                     // Final position; clearing m_DragPntIdx ends the drag.
                     gPoint[m_DragPntIdx] = p;
@@ -846,7 +860,7 @@ namespace SeekCamMon
                     Point p = new Point(nPosX, nPosY);
                     if (gTurnAngle > 0)
                     {
-                        p = RotatePoint(p, bitmap.Width, bitmap.Height, gTurnAngle);
+                        p = RotatePoint(p, m_ImgCropW, m_ImgCropH, gTurnAngle);
                     }
                     gPoint[m_DragPntIdx] = p;
                     PictImage.Invalidate();
