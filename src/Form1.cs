@@ -710,6 +710,11 @@ namespace SeekCamMon
             // Rotating by 270° stands the row upright with entry 1000 at the top, matching
             // lblMaxTemp above the bar and lblMinTemp below it.
             bmp.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            // Releases the previous palette's bitmap and its PNG file.
+            if (pictColorBar.Image != null)
+            {
+                pictColorBar.Image.Dispose();
+            }
             pictColorBar.Image = bmp;
             nPaletteIndex = CombpPal.SelectedIndex;
         }
@@ -1679,7 +1684,7 @@ namespace SeekCamMon
             ushort row, column;
             int idx = 0;
             ushort badCount;
-            ushort badSum;
+            int badSum;
 
             for (row = 0; row < m_ImgHeight; row++)
             {
@@ -1719,7 +1724,7 @@ namespace SeekCamMon
                             // Integer average of the usable neighbours. For example, 7400, 7420
                             // and 7460 give 7426.
                             badSum /= badCount;
-                            arrID3[idx] = badSum;
+                            arrID3[idx] = (ushort)badSum;
                         }
                     }
                     column++;
@@ -1825,9 +1830,10 @@ namespace SeekCamMon
             ushort n, max;
             for (int idx = 0; idx < m_ImgPixSize; ++idx)
             {
-                // Raw values of 1000 or below, and pixels flagged bad, stay out of the histogram,
-                // so they cannot move the peak or the range edges.
-                if (arrID3[idx] > 1000)
+                // Raw values of 1000 or below, those past the last bin (21000 and above), and
+                // pixels flagged bad, stay out of the histogram, so they cannot move the peak or
+                // the range edges.
+                if (arrID3[idx] > 1000 && arrID3[idx] < 21000)
                 {
                     if (arrID3[idx] / 10 != 0 && !badPixelArr[idx])
                     {
@@ -2263,12 +2269,12 @@ namespace SeekCamMon
                 lblMinTemp.Text = min;
                 lblMaxTemp.Text = max;
 
-                // In auto range the sliders follow the histogram range; in manual range they are
-                // left to the user.
+                // In auto range the sliders follow the histogram range, held within their
+                // 4000..20000 span; in manual range they are left to the user.
                 if (autoRange)
                 {
-                    TrackRangeMin.Value = (int)gModeLeft;
-                    TrackRangeMax.Value = (int)gModeRight;
+                    TrackRangeMin.Value = Math.Min(Math.Max((int)gModeLeft, TrackRangeMin.Minimum), TrackRangeMin.Maximum);
+                    TrackRangeMax.Value = Math.Min(Math.Max((int)gModeRight, TrackRangeMax.Minimum), TrackRangeMax.Maximum);
                 }
 
                 bitmap_data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
@@ -2279,8 +2285,10 @@ namespace SeekCamMon
                 bitmap.UnlockBits(bitmap_data);
 
                 // Order matters: crop, enlarge, optionally sharpen, then turn. Markers are drawn
-                // afterwards in turned coordinates.
+                // afterwards in turned coordinates. The previous frame's bitmaps are released.
+                croppedBitmap.Dispose();
                 croppedBitmap = cropFilter.Apply(bitmap);
+                bigBitmap.Dispose();
                 bigBitmap = bilinearResize.Apply(croppedBitmap);
 
                 if (SharpenImage)
@@ -2513,6 +2521,7 @@ namespace SeekCamMon
                         {
                             Mat imgm2 = BitmapConverter.ToMat(bigBitmap);     // Bitmap → Mat変換
                             m_AviFile.Write(imgm2);                        // AVI 書き込み
+                            imgm2.Dispose();
                         }
                         catch (Exception)
                         {
@@ -2563,7 +2572,7 @@ namespace SeekCamMon
                             System.IO.Directory.CreateDirectory(m_Settings.DataSaveDir);
                             sPathName = Path.Combine(m_Settings.DataSaveDir, str);
                         }
-                        catch (System.IO.IOException)
+                        catch (Exception)
                         {
                             sPathName = Path.Combine(m_sModuleDir, str);
                         }

@@ -88,6 +88,18 @@ namespace SeekCamMon.Tests
                 Assert.Equal("55.0", app.Record()[3]);
                 Assert.Equal("25.0", app.Text("lblMaxTemp"));
             }
+            // 376.5 °C past the histogram's last bin, -54.0 °C below the sliders' span.
+            scene = Running.Scene();
+            scene[1, 1] = 21010;
+            for (int x = 0; x < 8; x++) scene[4, x] = scene[5, x] = 3790;
+            using (var app = new Running(scene))
+            {
+                app.Frames(2);
+                Assert.Equal(new[] { "-54.0", "376.5" }, app.Record().Skip(2).Take(2));
+                Assert.Equal("25.0", app.Text("lblMaxTemp"));
+                Assert.Equal("-54.0", app.Text("lblMinTemp"));
+                Assert.Equal(4000, app.Get<TrackBar>("TrackRangeMin").Value);
+            }
         }
 
         [Fact]
