@@ -194,8 +194,8 @@ namespace SeekCamMon
         private string sProgVer;
         int nPaletteIndex;
 
-        Bitmap bigBitmap = new Bitmap(412, 312, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-        AForge.Imaging.Filters.ResizeBilinear bilinearResize = new AForge.Imaging.Filters.ResizeBilinear(412, 312);
+        Bitmap bigBitmap = new Bitmap(IMG_WND_WIDTH, IMG_WND_HEIGHT, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+        AForge.Imaging.Filters.ResizeBilinear bilinearResize = new AForge.Imaging.Filters.ResizeBilinear(IMG_WND_WIDTH, IMG_WND_HEIGHT);
         AForge.Imaging.Filters.Sharpen sfilter = new AForge.Imaging.Filters.Sharpen();
 
         private byte[] imgBuffer;
@@ -1380,8 +1380,7 @@ namespace SeekCamMon
             m_IniFile["SETTING", "TREND_RANGE_MAX"] = String.Format("{0:0.0}", m_Settings.TrendRangeMax);
             m_IniFile["SETTING", "TREND_RANGE_MIN"] = String.Format("{0:0.0}", m_Settings.TrendRangeMin);
             string sAlarmVal;
-            // 5 is POINT_NUM: Max, Min and the three points.
-            for (int i = 0; i < 5; ++i)
+            for (int i = 0; i < POINT_NUM; ++i)
             {
                 sAlarmVal = "AlarmEnable" + gValName[i];
                 m_IniFile["SETTING", sAlarmVal] = m_Settings.AlarmTemp[i].AlarmEnable.ToString();

@@ -30,8 +30,8 @@ namespace SeekCamMon
 
             // Slot order is fixed: 0 is Max Temp, 1 is Min Temp, 2 to 4 are Point_1 to Point_3.
             // Load and Apply index all five slots directly.
-            m_Settings.AlarmTemp = new CGlobal.stAlarm[5];
-            for (int ii = 0; ii < 5; ii++)
+            m_Settings.AlarmTemp = new CGlobal.stAlarm[Form1.POINT_NUM];
+            for (int ii = 0; ii < Form1.POINT_NUM; ii++)
             {
                 m_Settings.AlarmTemp[ii].AlarmEnable = false;
                 m_Settings.AlarmTemp[ii].AlarmTemp = 0;
