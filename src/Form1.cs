@@ -491,7 +491,7 @@ namespace SeekCamMon
             m_TrendNameX = nValStrW;
             // Plot height leaves one text line plus 2 pixels at the bottom for the x-axis labels.
             m_TrendHeight = m_TrendBmp.Height - (int)(size.Height + 2);
-            int nNameStrW = 0; ;
+            int nNameStrW = 0;
             for (int i = 0; i < 3; ++i)
             {
                 size = graph.MeasureString(gValName[i], m_TrendFnt);
@@ -724,8 +724,8 @@ namespace SeekCamMon
             int i, n;
             // Converts window to sensor coordinates. On the 206-column crop the scale is 2.0, so a
             // click at (100, 50) selects pixel (50, 25).
-            int nX = (int)((double)e.X / m_fImgScaleW);
-            int nY = (int)((double)e.Y / m_fImgScaleH);
+            int nX = (int)(e.X / m_fImgScaleW);
+            int nY = (int)(e.Y / m_fImgScaleH);
 
             if (e.Button == MouseButtons.Left)
             {
@@ -804,8 +804,8 @@ namespace SeekCamMon
         private void PictImage_MouseDown(object sender, MouseEventArgs e)
         {
             int i;
-            int nX = (int)((double)e.X / m_fImgScaleW);
-            int nY = (int)((double)e.Y / m_fImgScaleH);
+            int nX = (int)(e.X / m_fImgScaleW);
+            int nY = (int)(e.Y / m_fImgScaleH);
 
             if (e.Button == MouseButtons.Left)
             {
@@ -813,7 +813,7 @@ namespace SeekCamMon
                 {
                     if (gPoint[i].X >= 0 && gPoint[i].Y >= 0)
                     {
-                        Point p = gPoint[i];
+                        Point p;
                         if (gTurnAngle > 0)
                         {
                             p = RotatePoint(gPoint[i], m_ImgCropW, m_ImgCropH, gTurnAngle);
@@ -839,8 +839,8 @@ namespace SeekCamMon
             {
                 if (m_DragPntIdx >= 0)
                 {
-                    int nPosX = (int)((double)e.X / m_fImgScaleW);
-                    int nPosY = (int)((double)e.Y / m_fImgScaleH);
+                    int nPosX = (int)(e.X / m_fImgScaleW);
+                    int nPosY = (int)(e.Y / m_fImgScaleH);
                     Point p = new Point(nPosX, nPosY);
                     if (gTurnAngle > 0)
                     {
@@ -860,8 +860,8 @@ namespace SeekCamMon
             {
                 if (m_DragPntIdx >= 0)
                 {
-                    int nPosX = (int)((double)e.X / m_fImgScaleW);
-                    int nPosY = (int)((double)e.Y / m_fImgScaleH);
+                    int nPosX = (int)(e.X / m_fImgScaleW);
+                    int nPosY = (int)(e.Y / m_fImgScaleH);
                     Point p = new Point(nPosX, nPosY);
                     if (gTurnAngle > 0)
                     {
@@ -1443,7 +1443,7 @@ namespace SeekCamMon
                             // handle, m_hWnd is zero and the notice is skipped.
                             if (m_hWnd != IntPtr.Zero)
                             {
-                                PostMessage(m_hWnd, Form1.WM_THREAD_MSG, Form1.WP_THREAD_EXT_CAL, 1);
+                                PostMessage(m_hWnd, WM_THREAD_MSG, WP_THREAD_EXT_CAL, 1);
                             }
                         }
                         else
@@ -1484,7 +1484,7 @@ namespace SeekCamMon
                 // 2000..8000 get unity gain and are flagged bad.
                 if (arrID4[idx] > 2000 && arrID4[idx] < 8000)
                 {
-                    gainCalArr[idx] = (double)avgID4 / (double)arrID4[idx];
+                    gainCalArr[idx] = (double)avgID4 / arrID4[idx];
                 }
                 else
                 {
@@ -1515,7 +1515,7 @@ namespace SeekCamMon
                     // per-pixel gain from the status-4 frame is applied, and 7500 is added. A
                     // pixel equal to its reference therefore lands on raw 7500, which RawToK reads
                     // as 38.75 °C.
-                    arrID3[idx] = (ushort)((double)((arrID3[idx] - arrID1[idx]) * gainCalArr[idx]) + 7500.0);
+                    arrID3[idx] = (ushort)(((arrID3[idx] - arrID1[idx]) * gainCalArr[idx]) + 7500.0);
                 }
                 else
                 {
@@ -1567,8 +1567,7 @@ namespace SeekCamMon
 
         private double RawToTempVal( int val )
         {
-            double fTempVal = 0;
-            fTempVal = RawToK(val);
+            double fTempVal = RawToK(val);
             // Any unit other than C or F is reported as kelvin. LoadIniFile only accepts K, C or
             // F.
             switch (m_Settings.TempUnit)
@@ -1657,7 +1656,7 @@ namespace SeekCamMon
                 if (nVal < gModeLeft) nVal = gModeLeft;
                 if (nVal > gModeRight) nVal = gModeRight;
                 nVal -= gModeLeft;
-                nIdx = (ushort)((double)(nVal) / fScale);
+                nIdx = (ushort)(nVal / fScale);
                 // GDI+ stores 24bpp pixels as blue, green, red in memory, hence the reversed
                 // palette columns.
                 imgBuffer[n * 3] = (byte)palleteArr[nIdx, 2];
@@ -1803,7 +1802,6 @@ namespace SeekCamMon
         {
             // using index bins of 100's digit gives us better resolution. 
             ushort[] results = new ushort[320];
-            ushort max;
             for (int n = 0; n < m_ImgPixSize; ++n)
             {
                 if (arr[n] > 1000)
@@ -1818,8 +1816,7 @@ namespace SeekCamMon
                 }
             }
             // Ties resolve to the lowest bin, because IndexOf returns the first match.
-            max = (ushort)(Array.IndexOf(results, results.Max()) * 100);
-            return max;
+            return (ushort)(Array.IndexOf(results, results.Max()) * 100);
         }
 
         public void GetHistogram()
@@ -1856,7 +1853,7 @@ namespace SeekCamMon
             gModePeakIx = (ushort)(max * 10);
             for (n = 0; n < 2100; ++n)
             {
-                gMode[n] = (ushort)(((double)(results[n])) / ((double)gModePeakCnt) * 100);
+                gMode[n] = (ushort)((double)results[n] / gModePeakCnt * 100);
             }
 
             if (autoRange)
@@ -2008,8 +2005,6 @@ namespace SeekCamMon
             Double fMin = RawToTempVal(gModeLeft);
             Double fMax = RawToTempVal(gModeRight);
             Double fTrendRange = m_RangeMax - m_RangeMin;
-            int nTrendMax = m_TrendMax;
-            int nTrendMin = m_TrendMin;
 
             Graphics graph = Graphics.FromImage(m_TrendBmp);
 
@@ -2209,8 +2204,7 @@ namespace SeekCamMon
                         // A CSV open failure aborts before any video file is created.
                         return;
                     }
-                    string sStr = "Date, Time, Min, Max, Point1, Point2, Point3";
-                    m_CsvFile.WriteLine(sStr);
+                    m_CsvFile.WriteLine("Date, Time, Min, Max, Point1, Point2, Point3");
                     bCsvOpen = true;
                 }
 
@@ -2272,8 +2266,8 @@ namespace SeekCamMon
                 // 4000..20000 span; in manual range they are left to the user.
                 if (autoRange)
                 {
-                    TrackRangeMin.Value = Math.Min(Math.Max((int)gModeLeft, TrackRangeMin.Minimum), TrackRangeMin.Maximum);
-                    TrackRangeMax.Value = Math.Min(Math.Max((int)gModeRight, TrackRangeMax.Minimum), TrackRangeMax.Maximum);
+                    TrackRangeMin.Value = Math.Min(Math.Max(gModeLeft, TrackRangeMin.Minimum), TrackRangeMin.Maximum);
+                    TrackRangeMax.Value = Math.Min(Math.Max(gModeRight, TrackRangeMax.Minimum), TrackRangeMax.Maximum);
                 }
 
                 bitmap_data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
@@ -2336,8 +2330,8 @@ namespace SeekCamMon
                     if (gPnts[n].X >= 0 && gPnts[n].Y >= 0)
                     {
                         // Sensor to window coordinates, the inverse of the mouse handlers.
-                        nX = (int)((double)gPnts[n].X * m_fImgScaleW);
-                        nY = (int)((double)gPnts[n].Y * m_fImgScaleH);
+                        nX = (int)(gPnts[n].X * m_fImgScaleW);
+                        nY = (int)(gPnts[n].Y * m_fImgScaleH);
                         // A black cross offset by 2 pixels under the white one keeps the marker
                         // visible on light palette colours.
                         graph.DrawLine(m_ShadowPen, nX - 5, nY + 2, nX + 5, nY + 2);
@@ -2373,8 +2367,8 @@ namespace SeekCamMon
                 {
                     string sTmp = gfMinTempVal.ToString("F1", CultureInfo.InvariantCulture);
                     SizeF size = graph.MeasureString(sTmp, m_PntFnt);
-                    nX = (int)((double)minPnt.X * m_fImgScaleW);
-                    nY = (int)((double)minPnt.Y * m_fImgScaleH);
+                    nX = (int)(minPnt.X * m_fImgScaleW);
+                    nY = (int)(minPnt.Y * m_fImgScaleH);
                     graph.DrawLine(m_ShadowPen, nX - 5, nY + 2, nX + 5, nY + 2);
                     graph.DrawLine(m_ShadowPen, nX + 2, nY - 5, nX + 2, nY + 5);
                     graph.DrawLine(m_PointPen, nX - 5, nY, nX + 5, nY);
@@ -2404,8 +2398,8 @@ namespace SeekCamMon
                 {
                     string sTmp = gfMaxTempVal.ToString("F1", CultureInfo.InvariantCulture);
                     SizeF size = graph.MeasureString(sTmp, m_PntFnt);
-                    nX = (int)((double)maxPnt.X * m_fImgScaleW);
-                    nY = (int)((double)maxPnt.Y * m_fImgScaleH);
+                    nX = (int)(maxPnt.X * m_fImgScaleW);
+                    nY = (int)(maxPnt.Y * m_fImgScaleH);
                     graph.DrawLine(m_ShadowPen, nX - 5, nY + 2, nX + 5, nY + 2);
                     graph.DrawLine(m_ShadowPen, nX + 2, nY - 5, nX + 2, nY + 5);
                     graph.DrawLine(m_PointPen, nX - 5, nY, nX + 5, nY);
