@@ -2059,11 +2059,11 @@ namespace SeekCamMon
                 graph.DrawLine(m_gridPen, nX, 0, nX, m_TrendHeight);          // 間隔線を描く
                 if (x > 0)
                 {
-                    sStr = (x * -1).ToString("D", CultureInfo.InvariantCulture); // 数値をconversion
+                    sStr = (x * -1).ToString("D", CultureInfo.InvariantCulture); // 数値を変換
                 }
                 else
                 {
-                    sStr = x.ToString("D", CultureInfo.InvariantCulture); // 数値をconversion
+                    sStr = x.ToString("D", CultureInfo.InvariantCulture); // 数値を変換
                 }
                 size = graph.MeasureString(sStr, m_TrendFnt);
                 graph.DrawString(sStr, m_TrendFnt, Brushes.Black, nX - (size.Width / 2), m_TrendHeight + 1); // X軸タグを描く
